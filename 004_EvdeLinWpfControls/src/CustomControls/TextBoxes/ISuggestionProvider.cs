@@ -1,0 +1,19 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+
+
+namespace EvdeLin.Wpf.Controls.CustomControls.TextBoxes
+{
+    public interface ISuggestionProvider
+    {
+        /// <summary>
+        /// Returns a non-generic sequence, so items of any type can be offered for the typed
+        /// filter.
+        /// </summary>
+        IEnumerable GetSuggestions(string filter);
+
+    }
+}

@@ -1,0 +1,15 @@
+using EvdeLin.Wpf.Styles.Themes;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace EvdeLin.Wpf.Controls.CustomControls.TextBoxes
+{
+    /// <summary>
+    /// Left is the first member and therefore the default placement.
+    /// </summary>
+    public enum IconPlacement
+    {
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,32 @@
+using EvdeLin.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using EvdeLin.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Interior sheathing nailing tab. The captions come from the caller's localization keys, and
+    /// each default text is used when its key has no translation.
+    /// </summary>
+    public class InteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        public InteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault)
+        {
+            TAG = "InteriorSheatingNailingTab";
+            DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+            // Setting the image path.
+            BaseImagePath = "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+            // Uses the same CNC_Nailing_Tab1 images as the other nailing tabs, so only the
+            // captions tell them apart.
+            BaseImageName = "CNC_Nailing_Tab1";
+
+            // Runs after the path and name are set, because the default images are built from
+            // them.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}
