@@ -1,4 +1,3 @@
-using EvdeLin.Wpf.Styles.Themes;
 using System.Windows;
 using System.Windows.Controls;
 

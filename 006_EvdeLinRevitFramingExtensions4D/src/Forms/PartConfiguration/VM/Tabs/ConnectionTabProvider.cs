@@ -1,3 +1,5 @@
+using EvdeLin.Revit.FramingExtensions4D.Classes.StudManager;
+
 namespace EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {
     /// <summary>

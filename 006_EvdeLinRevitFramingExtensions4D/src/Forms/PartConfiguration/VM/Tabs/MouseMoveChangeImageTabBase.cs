@@ -35,6 +35,8 @@ namespace EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         public MouseMoveChangeImageTabBase() : base(null, null) { }
         
         public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction) { }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab) { }
         /// <summary>
         /// Sets the primary and secondary tab images to their defaults
         /// </summary>

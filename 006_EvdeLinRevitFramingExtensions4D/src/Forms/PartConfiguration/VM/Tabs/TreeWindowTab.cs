@@ -1,5 +1,4 @@
 using EvdeLin.CommonControls.UI.TreeConfiguration.Classes;
-using EvdeLin.CommonControls.UI.TreeConfiguration.Interfaces;
 
 
 namespace EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs

@@ -1,7 +1,7 @@
 using System.Windows;
 using EvdeLin.CommonControls.UI.TreeConfiguration.Classes;
-using EvdeLin.CommonControls.UI.TreeConfiguration.TreeModelItems;
 using EvdeLin.Revit.FramingExtensions4D.Classes.Utils;
+using EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using EvdeLin.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace EvdeLin.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

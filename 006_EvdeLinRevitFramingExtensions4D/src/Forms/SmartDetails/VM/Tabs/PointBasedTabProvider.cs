@@ -4,8 +4,8 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 using EvdeLin.CommonControls.UI.TreeConfiguration.Classes;
-using EvdeLin.CommonControls.UI.TreeConfiguration.TreeModelItems;
 using EvdeLin.Revit.FramingExtensions4D.Classes.Utils;
+using EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using EvdeLin.Wpf.Extensions.EventsHandlers.WeakAction;
 using PngBitmapEncoder = System.Windows.Media.Imaging.PngBitmapEncoder;
 

@@ -1,5 +1,6 @@
 using EvdeLin.CommonControls.UI.TreeConfiguration.Classes;
 using EvdeLin.Revit.FramingExtensions4D.Classes.Utils;
+using EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using EvdeLin.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.Runtime.InteropServices;
 

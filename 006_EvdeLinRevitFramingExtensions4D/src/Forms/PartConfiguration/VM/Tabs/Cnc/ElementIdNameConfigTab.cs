@@ -1,3 +1,4 @@
+using EvdeLin.Revit.FramingExtensions4D.Classes.StudManager;
 using EvdeLin.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

@@ -1,0 +1,14 @@
+namespace EvdeLin.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes
+{
+    /// <summary>
+    /// What identifies a type (family, name and UID) and its size.
+    /// </summary>
+    public class CommonTypeInfoBase
+    {
+        public string TypeName { get; set; }
+        public string TypeFamilyName { get; set; }
+        public string TypeUID { get; set; }
+        public double Width { get; set; }
+        public double Depth { get; set; }
+    }
+}

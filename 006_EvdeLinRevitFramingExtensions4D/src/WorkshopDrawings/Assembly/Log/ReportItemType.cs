@@ -1,0 +1,7 @@
+namespace EvdeLin.Revit.FramingExtensions4D.WorkshopDrawings.Assembly.Log
+{
+    public enum ReportItemType
+    {
+        Error
+    }
+}

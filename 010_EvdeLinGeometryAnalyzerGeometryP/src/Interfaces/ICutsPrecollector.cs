@@ -1,0 +1,13 @@
+using EvdeLin.GeometryAnalyzer.Models;
+using System.Collections.Generic;
+
+namespace EvdeLin.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+	/// <summary>
+	/// Collects the cuts that may apply to a parsed element from its faces.
+	/// </summary>
+	public interface ICutsPrecollector
+	{
+		List<CutInfo> CollectPossibleCuts(IParsedElement parsedElement, List<FaceInfo> allFacesCur);
+	}
+}
