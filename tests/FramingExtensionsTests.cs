@@ -139,6 +139,11 @@ namespace Tests
             Assert.Equal(ReportItemType.Error, item.Type);
             Assert.Same(second, item.Element);
             Assert.Equal("The view name \"Plan\" could not be set.", item.Message);
+
+            AssemblyErrorLoger.Items.Clear();
+            Assert.False(new ViewConfigItem().SetViewName(second, "Plan"));
+            Assert.Equal("Plan1", second.Name);
+            Assert.Same(second, Assert.Single(AssemblyErrorLoger.Items).Element);
         }
 
         [Fact]

@@ -59,7 +59,14 @@ namespace EvdeLin.Revit.FramingExtensions4D.Classes.WorkShop
                         }
                         else
                         {
-                            view.SetViewName(viewNamePrefix + name);
+                            try
+                            {
+                                view.SetViewName(viewNamePrefix + name);
+                            }
+                            catch
+                            {
+                                // A rejected name leaves the old one, which the check below logs.
+                            }
                         }
                         // Checked against the requested name, so a numbered fallback that was
                         // accepted still returns false and is logged.
@@ -77,7 +84,7 @@ namespace EvdeLin.Revit.FramingExtensions4D.Classes.WorkShop
             catch
             {
             }
-            // Also reached when view is null, when prefix plus name is blank, and when any
+            // Also reached when view is null, when prefix plus name is blank, and when any other
             // exception is swallowed, so true does not prove the name was set.
             return true;
         }
