@@ -1,9 +1,3 @@
-using System.Net.Http;
-using System.Security.Cryptography;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
-
 namespace EvdeLin.Wpf.Controls.CustomControls.Panels
 {
     /// <summary>

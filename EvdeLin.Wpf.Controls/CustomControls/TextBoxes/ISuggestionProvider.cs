@@ -1,9 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-
 
 namespace EvdeLin.Wpf.Controls.CustomControls.TextBoxes
 {

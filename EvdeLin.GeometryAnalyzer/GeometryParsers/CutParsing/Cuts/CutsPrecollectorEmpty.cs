@@ -1,8 +1,6 @@
 using EvdeLin.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using EvdeLin.GeometryAnalyzer.Models;
 using System.Collections.Generic;
-using System.Data.SqlTypes;
-using System.Dynamic;
 
 namespace EvdeLin.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts
 {

@@ -1,13 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Windows.Controls;
-using System.Windows.Interop;
-using System.Windows.Media.Imaging;
 using EvdeLin.CommonControls.UI.TreeConfiguration.Classes;
 using EvdeLin.Revit.FramingExtensions4D.Classes.Utils;
 using EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using EvdeLin.Wpf.Extensions.EventsHandlers.WeakAction;
-using PngBitmapEncoder = System.Windows.Media.Imaging.PngBitmapEncoder;
 
 namespace EvdeLin.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {
