@@ -2,8 +2,7 @@ namespace EvdeLin.Revit.Extentions.VB
 {
     internal class FormElementsBid
     {
-        public FormElementsBid() :
-            base()
+        public FormElementsBid()
         {
         }
         /// <summary>

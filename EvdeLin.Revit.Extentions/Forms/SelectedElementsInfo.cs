@@ -39,7 +39,7 @@ namespace EvdeLin.Revit.Extentions.Forms
             _host = host;
             _facingOrientation = facing;
             _rotation = rotation;
-            _handOrientation = handOrientation; ;
+            _handOrientation = handOrientation;
         }
 
         public XYZ InsertionPoint { get => _insertionPoint; set => _insertionPoint = value; }

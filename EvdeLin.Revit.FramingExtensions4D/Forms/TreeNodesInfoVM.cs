@@ -1241,8 +1241,8 @@ namespace EvdeLin.Revit.FramingExtensions4D.Forms
                                                 case Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM info:
                                                     item.DisplayName = str + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(info.Index);
                                                     break;
-                                                case Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm yy:
-                                                    item.DisplayName = str + yy.GetIndexString();
+                                                case Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm block:
+                                                    item.DisplayName = str + block.GetIndexString();
                                                     break;
                                                 default:
                                                     item.DisplayName = str;
@@ -1259,23 +1259,23 @@ namespace EvdeLin.Revit.FramingExtensions4D.Forms
                                             {
                                                 foreach (var ruleParameterExtended in rp.RuleParameters)
                                                 {
-                                                    if (ruleParameterExtended.ValueObject is Wpf.Extensions.ObservableCollections.ObservableCollectionEx<IRuleParameterExtendedProvider> rppp && rppp != null)
+                                                    if (ruleParameterExtended.ValueObject is Wpf.Extensions.ObservableCollections.ObservableCollectionEx<IRuleParameterExtendedProvider> nestedProviders && nestedProviders != null)
                                                     {
-                                                        foreach (var exenddedRp in rppp)
+                                                        foreach (var nestedProvider in nestedProviders)
                                                         {
-                                                            if (exenddedRp != null && exenddedRp.TAG != "CustomHeaderSill" && exenddedRp.TAG != "CustomDisplayName")
+                                                            if (nestedProvider != null && nestedProvider.TAG != "CustomHeaderSill" && nestedProvider.TAG != "CustomDisplayName")
                                                             {
-                                                                var str = GetTabName(Ct, exenddedRp.TAG, exenddedRp.GroupName, exenddedRp.StudsType, mt);
-                                                                switch (exenddedRp)
+                                                                var str = GetTabName(Ct, nestedProvider.TAG, nestedProvider.GroupName, nestedProvider.StudsType, mt);
+                                                                switch (nestedProvider)
                                                                 {
                                                                     case Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM info:
-                                                                        exenddedRp.DisplayName = str + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(info.Index);
+                                                                        nestedProvider.DisplayName = str + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(info.Index);
                                                                         break;
-                                                                    case Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm yy:
-                                                                        exenddedRp.DisplayName = str + yy.GetIndexString();
+                                                                    case Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm block:
+                                                                        nestedProvider.DisplayName = str + block.GetIndexString();
                                                                         break;
                                                                     default:
-                                                                        exenddedRp.DisplayName = str;
+                                                                        nestedProvider.DisplayName = str;
                                                                         break;
                                                                 }
                                                             }

@@ -49,7 +49,6 @@ namespace EvdeLin.Wpf.Controls.Converters
             try
             {
                 BitmapImage image = _default;
-                image = _default;
 
                 // When the input is a Window, the icon is assigned to it here, not only handed
                 // back to the binding target.

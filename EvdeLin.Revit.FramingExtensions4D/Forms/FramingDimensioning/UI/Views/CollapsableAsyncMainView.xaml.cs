@@ -62,8 +62,7 @@ namespace EvdeLin.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         private void OnSourceInitialized(object sender, EventArgs e)
         {
-            nint helper = new WindowInteropHelper(this).Handle;
-            SetWindowSharpCorners(helper);
+            SetWindowSharpCorners(new WindowInteropHelper(this).Handle);
         }
 
         private void SetWindowSharpCorners(IntPtr hwnd)

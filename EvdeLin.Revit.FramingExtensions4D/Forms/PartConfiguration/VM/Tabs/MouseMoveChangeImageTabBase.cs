@@ -73,8 +73,6 @@ namespace EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             var defaultPath = "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images";
             // Replace only changes the path when BaseImagePath contains defaultPath exactly,
             // backslashes included; otherwise the path is returned unchanged.
-            var resultPath = BaseImagePath;
-
 
             // Paths under NonSheathingParts have their own Images root, so the prefix being
             // replaced changes with it.
@@ -87,30 +85,30 @@ namespace EvdeLin.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostTypeEnum.FLOOR)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
-                        return resultPath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
+                        return BaseImagePath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
                     else
-                        return resultPath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood");
+                        return BaseImagePath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood");
                 }
 
                 if (GLOBAL_STATE.IsSteelTool())
-                    return resultPath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM");
+                    return BaseImagePath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM");
             }
             else
             {
                 if (GLOBAL_STATE.FRAME_HOST_TYPE == FrameHostTypeEnum.FLOOR)
                 {
                     if (GLOBAL_STATE.IsSteelTool())
-                        return resultPath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");
+                        return BaseImagePath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");
                     else
-                        return resultPath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood");
+                        return BaseImagePath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood");
                 }
 
                 if (GLOBAL_STATE.IsSteelTool())
-                    return resultPath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM");
+                    return BaseImagePath.Replace(defaultPath, "pack://application:,,,/EvdeLin.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM");
             }
 
             // Reached for the wood wall case, which uses the default folders.
-            return resultPath;
+            return BaseImagePath;
         }
 
         /// <summary>
