@@ -5,7 +5,7 @@ namespace EvdeLin.Revit.FramingExtensions4D.Classes.Utils
     public static class FramingLocalizationUtils
     {
         /// <summary>
-        /// The string under the key in this part's resources, else the default.
+        /// The string under the key in this assembly's resources, else the default.
         /// </summary>
         public static string GetString(string key, string defaultValue)
         {

@@ -5,7 +5,7 @@ namespace EvdeLin.Revit.FramingExtensions4D.Resources.ML
     public static class SmartAssembliesML
     {
         /// <summary>
-        /// The message under the code in this part's resources, else an empty string.
+        /// The message under the code in this assembly's resources, else an empty string.
         /// </summary>
         public static string GetString(string code)
         {
